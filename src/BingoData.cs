@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// An empty type: it declares no fields, properties or methods.
+/// </summary>
+public class BingoData {
+	
+}

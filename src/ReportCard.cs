@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Carries no behaviour of its own.
+/// </summary>
+public class ReportCard : MonoBehaviour {
+}

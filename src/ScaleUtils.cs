@@ -1,0 +1,52 @@
+using UnityEngine;
+
+public class ScaleUtils : MonoBehaviour {
+
+	#region Init
+
+    public static float getScale() {
+        // Half the camera's world height divided by 10, e.g. orthographic size 5 gives 0.5.
+        float scale = Camera.main.ViewportToWorldPoint(new Vector3(1F, 1F, 0F)).y / 10F;
+        return scale;
+    }
+
+    public static float GetVerticalSpeedScale() {
+        // Integer division truncates before conversion: width 1080 gives 1, not 1.78, and widths
+        // above 1920 give 0.
+        return 1920 / Screen.width;
+    }
+
+    public static float GetHorizontalScale() {
+        return Screen.width / 480;
+    }
+
+    public static float GetVerticalScale() {
+        return Screen.height / 320;
+    }
+
+    public static float GetSpeedScale() {
+        float scale = Camera.main.ViewportToWorldPoint(new Vector3(1F, 1F, 0F)).y / 10F;
+        return scale;
+    }
+
+    #endregion
+
+    #region Text Scaling
+
+    public static float GetTextScale() {
+        float scale = ScaleUtils.getScale();
+        // Screen.dpi can be 0 when unknown, which makes this infinite.
+        return scale / Screen.dpi;
+    }
+
+    #endregion
+
+	// Use this for initialization
+	void Start () {
+        
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+}
