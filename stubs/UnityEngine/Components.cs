@@ -197,7 +197,7 @@ namespace UnityEngine
 
         internal override void EngineAwake() { startTime = Time.time; }
 
-        internal bool IsPlaying { get { return startTime >= 0 && Time.time < startTime + duration; } }
+        public bool isPlaying { get { return startTime >= 0 && Time.time < startTime + duration; } }
     }
 
     public class Skybox : Behaviour
