@@ -14,6 +14,10 @@ namespace Host
             Engine.RegisterScene(Tags.mainMenu, MainMenu);
             Engine.RegisterScene(Tags.wordWheel, WordWheel);
             Engine.RegisterScene(Tags.spelling, Spelling);
+            Engine.RegisterScene(Tags.factory, Factory);
+            Engine.RegisterScene(Tags.memory, Memory);
+            Engine.RegisterScene(Tags.underwater, Underwater);
+            Engine.RegisterScene(Tags.bingo, Bingo);
         }
 
         // ---- helpers -------------------------------------------------------------------------
@@ -157,7 +161,9 @@ namespace Host
         {
             MainCamera();
             DragSpellingController spelling = Obj("spelling", 0, 0, 0).AddComponent<DragSpellingController>();
+            // A placed letter and a filled slot each leave a mark, which also locks the letter.
             spelling.template = Tile("letter tile");
+            spelling.template.solvedObj = Prefab("letter mark");
             spelling.ansTemplate = Tile("answer slot");
             spelling.ansTemplate.solvedObj = Prefab("slot mark");
             spelling.rocketTemplate = Prefab("rocket").AddComponent<Rocket>();
@@ -170,6 +176,164 @@ namespace Host
             spelling.applause = Clip("applause");
             Button<HintButton>("hint");
             Button<SpeakerButton>("speaker");
+            Button<HomeButtonScript>("home");
+        }
+    
+        static VehicleItem Vehicle(VehicleItem.VehicleType type, float x, float y, DynamicText itemText)
+        {
+            GameObject go = Obj(type.ToString(), x, y, -1);
+            Sprite(go, 2.6f, 1.3f);
+            go.AddComponent<BoxCollider2D>().size = new Vector2(2.6f, 1.3f);
+            // The drive animation: the vehicle is on its way after about 0.5 s and across at 3 s.
+            go.AddComponent<Animator>()
+                .When("enterLeft", 0.5f, "Began").When("enterLeft", 3, "Finished")
+                .When("enterRight", 0.5f, "Began").When("enterRight", 3, "Finished");
+            VehicleItem item = go.AddComponent<VehicleItem>();
+            item.type = type;
+            item.textParent = Child(go, "text parent", Vector3.zero).transform;
+            item.itemText = itemText;
+            return item;
+        }
+
+        static void Factory()
+        {
+            MainCamera();
+            GameObject wordTemplate = Obj("vehicle word", 0, 20, -2);
+            DynamicText itemText = Text(wordTemplate, "", 0.75f);
+            wordTemplate.SetActive(false);
+
+            VehicleSceneController scene = Obj("factory", 0, 0, 0).AddComponent<VehicleSceneController>();
+            VehicleItem.VehicleType car = VehicleItem.VehicleType.car, truck = VehicleItem.VehicleType.truck, boat = VehicleItem.VehicleType.boat;
+            scene.item1 = Vehicle(car, -6, 1.5f, itemText);
+            scene.item2 = Vehicle(truck, -3, 1.5f, itemText);
+            scene.item3 = Vehicle(car, 0, 1.5f, itemText);
+            scene.item4 = Vehicle(truck, 3, 1.5f, itemText);
+            scene.item5 = Vehicle(car, 6, 1.5f, itemText);
+            scene.item6 = Vehicle(boat, -6, -2.5f, itemText);
+            scene.item7 = Vehicle(truck, -3, -2.5f, itemText);
+            scene.item8 = Vehicle(boat, 0, -2.5f, itemText);
+            scene.item9 = Vehicle(car, 3, -2.5f, itemText);
+            scene.item10 = Vehicle(boat, 6, -2.5f, itemText);
+            scene.problemText = Text(Obj("problem word", 0, 3.3f, -2), "", 1.5f);
+            scene.starEffect = Prefab("star").AddComponent<ParticleSystem>();
+            Sprite(scene.starEffect.gameObject, 1, 1);
+            scene.correct = Obj("right mark", 0, 0, -3);
+            Sprite(scene.correct, 2, 2);
+            scene.correct.SetActive(false);
+            scene.incorrect = Obj("wrong mark", 0, 0, -3);
+            Sprite(scene.incorrect, 2, 2);
+            scene.incorrect.SetActive(false);
+            scene.progress = Obj("progress", 0, 0, 0).AddComponent<Progress>();
+            scene.progress.successObj = Prefab("success marker");
+            Sprite(scene.progress.successObj, 0.5f, 0.5f);
+            scene.progress.failureObj = Prefab("failure marker");
+            Sprite(scene.progress.failureObj, 0.5f, 0.5f);
+            scene.instructions = Clip("instructions");
+            scene.applause = Clip("applause");
+            scene.right = Clip("right");
+            scene.wrong = Clip("wrong");
+            scene.doorColor = Doors.DoorStyle.gray;
+            Button<Speaker>("speaker").position = Speaker.Position.bottomRight;
+            Button<HomeButtonScript>("home");
+        }
+
+        static FlipCard Card(string name, Doors.DoorStyle doorColor)
+        {
+            GameObject go = Obj(name, 0, 20, 0);
+            go.AddComponent<Animator>()
+                .When("flip", 0.25f, "ShowCard").When("flip", 0.5f, "DoneFlipping")
+                .When("unflip", 0.25f, "HideCard").When("unflip", 0.5f, "DoneUnFlipping");
+            FlipCard card = go.AddComponent<FlipCard>();
+            card.bgImage = Child(go, "card", Vector3.zero);
+            Sprite(card.bgImage, 2.9f, 2.9f);
+            card.successAnim = Prefab("pair found");
+            card.doorColor = doorColor;
+            return card;
+        }
+
+        static void Memory()
+        {
+            MainCamera();
+            // Made before the card templates, so it hides them before their own Start runs.
+            GameObject board = Obj("card board", 0, 0, 1);
+            board.AddComponent<BoxCollider2D>().size = new Vector2(18, 10);
+            MemoryController memory = board.AddComponent<MemoryController>();
+            memory.numCols = 4;
+            memory.numRows = 3;
+            memory.template = WordTemplate("sample", false);
+            memory.cardTemplates = new FlipCard[] { Card("blue card style", Doors.DoorStyle.blue), Card("rainbow card style", Doors.DoorStyle.rainbow) };
+            memory.successAnim = Obj("pair found", 0, 20, 0);
+            memory.success = Clip("success");
+            memory.bingoClip = Clip("bingoClip");
+            memory.instructions = Clip("instructions");
+            memory.applause = Clip("applause");
+            Button<HomeButtonScript>("home");
+        }
+
+        /// <summary>A sea or jungle creature: a sprite, an Animator and a 2D collider.</summary>
+        static T Creature<T>(GameObject go, float width, float height) where T : MonoBehaviour, new()
+        {
+            Sprite(go, width, height);
+            go.AddComponent<Animator>();
+            go.AddComponent<BoxCollider2D>().size = new Vector2(width, height);
+            return go.AddComponent<T>();
+        }
+
+        static void Underwater()
+        {
+            MainCamera();
+            MainGameScript game = Obj("word search", 0, 0, 0).AddComponent<MainGameScript>();
+            GameObject tile = Obj("letter", 0, 20, 0);
+            Text(tile, "", 0.87f);
+            tile.AddComponent<BoxCollider>().size = new Vector3(0.9f, 0.9f, 0.2f);
+            game.letterTile = tile.AddComponent<LetterToggleScript>();
+            game.hintButton = Obj("hint", -8.2f, -4.4f, 0);
+            Sprite(game.hintButton, 1, 1);
+            game.hintButton.AddComponent<BoxCollider>();
+            game.characters = new MonoBehaviour[]
+            {
+                Creature<SharkController>(Prefab("shark"), 3, 1.2f),
+                Creature<JellyFishController>(Prefab("jellyfish"), 1, 1.5f),
+                Creature<DolphinController>(Prefab("dolphin"), 2.5f, 1.2f),
+                Creature<LaternFishController>(Prefab("lantern fish"), 1.2f, 0.8f),
+            };
+            game.capTex = Texture("capTex");
+            game.redCap = Texture("redCap");
+            game.lineMaterial = new Material();
+            game.applause = Clip("applause");
+            game.tock = Clip("tock");
+            Button<HomeButtonScript>("home");
+
+            FishSpawner fish = Obj("fish spawner", 0, 0, 2).AddComponent<FishSpawner>();
+            fish.backgroundProp = new MonoBehaviour[] { Creature<LaternFishController>(Prefab("lantern fish"), 1.2f, 0.8f) };
+            fish.minSpawnPosY = -3;
+            fish.maxSpawnPosY = 3;
+            BubbleSpawner bubbles = Obj("bubble spawner", 0, 0, 2).AddComponent<BubbleSpawner>();
+            bubbles.backgroundProp = Prefab("bubble").AddComponent<BubbleScript>();
+            Sprite(bubbles.backgroundProp.gameObject, 0.4f, 0.4f);
+            GameObject kelp = Obj("kelp", 0, 0, 0);
+            Sprite(kelp, 1.5f, 3);
+            kelp.AddComponent<KelpLeftPos>();
+            kelp = Obj("kelp", 0, 0, 0);
+            Sprite(kelp, 1.5f, 3);
+            kelp.AddComponent<KelpRightPos>();
+        }
+
+        static void Bingo()
+        {
+            MainCamera();
+            GameObject board = Obj("bingo board", 0, 0, 1);
+            board.AddComponent<BoxCollider2D>().size = new Vector2(18, 10);
+            BingoController bingo = board.AddComponent<BingoController>();
+            bingo.numCols = 4;
+            bingo.template = WordTemplate("sample", false);
+            bingo.doorColor = Doors.DoorStyle.rainbow;
+            bingo.success = Clip("success");
+            bingo.bingoClip = Clip("bingoClip");
+            bingo.instructions = Clip("instructions");
+            bingo.applause = Clip("applause");
+            Button<HintButton>("hint");
+            Button<Speaker>("speaker").position = Speaker.Position.bottomRight;
             Button<HomeButtonScript>("home");
         }
     }

@@ -65,6 +65,7 @@ public class DragSpellingController : MonoBehaviour
             AudioSource.PlayClipAtPoint(applause, Camera.main.transform.position);
             GameControl.control.IncrementSubActivity();
             GameControl.control.LoadNext();
+            yield break;
         }
 
         // Cleanup resets numRemaining to 10 and progress to 0, so numRemaining must be set from

@@ -15,8 +15,28 @@ public class Play
         Data = data ?? Path.Combine(Path.GetTempPath(), "sightwords-test-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Data);
         Environment.SetEnvironmentVariable("SIGHTWORDS_DATA", Data);
+        // What the last test left behind goes quietly (a scene whose Start never ran may complain).
+        Engine.Output = line => { };
+        Engine.Reset();
         Engine.Output = Log.Add;
         Host.Program.Boot(startScene);
+    }
+
+    /// <summary>From the menu, opens level 1 at the given sub-activity as GameControl does.</summary>
+    public static Play AtActivity(int subActivity, string scene)
+    {
+        Play play = new Play("MainMenu");
+        GameControl.control.CurrentLevel = 0;
+        GameControl.control.CurrentSubActivity = subActivity;
+        GameControl.control.LoadNext();
+        Xunit.Assert.True(play.WaitFor("[scene] " + scene, 3));
+        return play;
+    }
+
+    /// <summary>The last word spoken, leaving out the named clips.</summary>
+    public string LastSpoken(params string[] clips)
+    {
+        return Log.Last(l => l.StartsWith("[sound] ") && !clips.Contains(l.Substring(8))).Substring(8);
     }
 
     public void Wait(float seconds) { Engine.Wait(seconds); }

@@ -1,0 +1,33 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class MemoryTests
+{
+    [Fact]
+    public void SixPairsFoundEndTheRoundAndAMismatchTurnsBack()
+    {
+        Play play = Play.AtActivity(3, "Memory");
+        play.Wait(1.5f);
+        FlipCard[] cards = Engine.Objects.Select(o => o.GetComponent<FlipCard>()).Where(c => c != null && c.gameObject.activeInHierarchy).ToArray();
+        Assert.Equal(12, cards.Length);
+
+        FlipCard first = cards[0], other = cards.First(c => c.Word.GetWordValue() != first.Word.GetWordValue());
+        play.Tap(first.gameObject);
+        play.Tap(other.gameObject);
+        play.Wait(2);
+        Assert.False(first.Locked || other.Locked);
+        Assert.False(first.Word.renderer.enabled || other.Word.renderer.enabled);
+
+        foreach (IGrouping<string, FlipCard> pair in cards.GroupBy(c => c.Word.GetWordValue()))
+        {
+            play.Tap(pair.First().gameObject);
+            play.Tap(pair.Last().gameObject);
+            play.Wait(2);
+            Assert.All(pair, c => Assert.False(c.gameObject.activeSelf));
+        }
+        Assert.True(play.WaitFor("[sound] applause", 2));
+        Assert.True(play.WaitFor("[scene] underwater", 3));
+        Assert.Empty(play.Errors);
+    }
+}
