@@ -18,6 +18,8 @@ namespace Host
             Engine.RegisterScene(Tags.memory, Memory);
             Engine.RegisterScene(Tags.underwater, Underwater);
             Engine.RegisterScene(Tags.bingo, Bingo);
+            Engine.RegisterScene(Tags.settings, Settings);
+            Engine.RegisterScene(Tags.wordList, WordList);
         }
 
         // ---- helpers -------------------------------------------------------------------------
@@ -79,12 +81,20 @@ namespace Host
         }
 
         /// <summary>A button with a sprite and a collider; its script places it.</summary>
-        static T Button<T>(string name) where T : MonoBehaviour, new()
+        static T Button<T>(string name, float size = 1) where T : MonoBehaviour, new()
         {
             GameObject go = Obj(name, 0, 0, 0);
-            Sprite(go, 1, 1);
-            go.AddComponent<BoxCollider2D>();
+            Sprite(go, size, size);
+            go.AddComponent<BoxCollider2D>().size = new Vector2(size, size);
             return go.AddComponent<T>();
+        }
+
+        /// <summary>A panel's tap area, off until the panel has faded in.</summary>
+        static void PanelCollider(GameObject panel, float radius)
+        {
+            CircleCollider2D circle = panel.AddComponent<CircleCollider2D>();
+            circle.radius = radius;
+            circle.enabled = false;
         }
 
         /// <summary>A word that can be tapped, solved and spoken, placed off the screen as a template.</summary>
@@ -115,7 +125,7 @@ namespace Host
             MainCamera();
 
             // Behind the buttons, across the screen, so Title's OnMouseDown gets the taps.
-            GameObject board = Obj("level board", 0, 0, 0);
+            GameObject board = Obj("level board", 0, 0, 1);
             board.AddComponent<BoxCollider2D>().size = new Vector2(18, 10);
             Title title = board.AddComponent<Title>();
             title.buttonBackground = Prefab("level button");
@@ -131,6 +141,32 @@ namespace Host
             GameObject heading = Obj("title", 0, 0, -1);
             Text(heading, "", 1);
             heading.AddComponent<TitleText>();
+
+            Button<SettingButton>("settings", 0.8f);
+            Button<WordListButton>("word list", 0.8f);
+            Button<ExitButton>("exit", 0.8f);
+
+            GameObject creditsPanel = Obj("credits", 0, 0, -5);
+            PanelCollider(creditsPanel, 4);
+            InfoReport credits = creditsPanel.AddComponent<InfoReport>();
+            credits.reportBG = Sprite(Child(creditsPanel, "credits panel", Vector3.zero), 9, 6);
+            credits.infoText = Text(Child(creditsPanel, "credits text", Vector3.zero), "Credits\nWords, voices and pictures\nfor young readers", 0.5f);
+            Button<CreditsScript>("credits button", 0.8f).credits = credits;
+
+            GameObject notice = Obj("free version notice", 0, 0, -5);
+            PanelCollider(notice, 4);
+            FreeOnlyPopup popup = notice.AddComponent<FreeOnlyPopup>();
+            popup.showImmediate = true;
+            popup.reportBG = Sprite(Child(notice, "notice panel", Vector3.zero), 9, 6);
+            popup.infoText = Text(Child(notice, "notice text", Vector3.zero), "", 0.5f);
+            GameObject buy = Obj("buy full version", 0, -2.3f, -6);
+            Text(buy, "buy full version", 0.4f);
+            BoxCollider2D buyArea = buy.AddComponent<BoxCollider2D>();
+            buyArea.size = new Vector2(4, 0.8f);
+            buyArea.enabled = false;
+            popup.button = buy.AddComponent<InfoButton>();
+            popup.button.button = Sprite(Child(buy, "buy button", Vector3.zero), 4, 0.8f);
+            popup.button.buttonColor = Color.white;
         }
     
         static void WordWheel()
@@ -334,6 +370,40 @@ namespace Host
             bingo.applause = Clip("applause");
             Button<HintButton>("hint");
             Button<Speaker>("speaker").position = Speaker.Position.bottomRight;
+            Button<HomeButtonScript>("home");
+        }
+    
+        static Toggle Toggle(string name)
+        {
+            GameObject go = Obj(name, 0, 0, -1);
+            go.AddComponent<BoxCollider2D>().size = new Vector2(0.6f, 0.6f);
+            Toggle toggle = go.AddComponent<Toggle>();
+            toggle.toggleOff = Child(go, name + " off", Vector3.zero);
+            Sprite(toggle.toggleOff, 0.6f, 0.6f);
+            toggle.toggleOn = Child(go, name + " on", new Vector3(0, 0, -0.1f));
+            Sprite(toggle.toggleOn, 0.6f, 0.6f);
+            return toggle;
+        }
+
+        static void Settings()
+        {
+            MainCamera();
+            Settings settings = Obj("settings", 0, 0, 0).AddComponent<Settings>();
+            settings.textTemplate = Text(Obj("setting", 0, 20, -1), "", 0.5f);
+            settings.textTemplate.anchor = DynamicTextAnchor.LowerLeft;
+            settings.levelToggle = Toggle("unlock toggle");
+            settings.progressResetToggle = Toggle("reset toggle");
+            settings.saveButton = Button<SaveButton>("save");
+        }
+
+        static void WordList()
+        {
+            MainCamera();
+            WordList list = Obj("word list", 0, 0, 0).AddComponent<WordList>();
+            list.textTemplate = Text(Obj("word", 0, 20, -1), "", 0.43f);
+            list.textTemplate.anchor = DynamicTextAnchor.LowerLeft;
+            list.completed = Text(Obj("completed", 0, 0, -1), "", 0.5f);
+            list.remaining = Text(Obj("remaining", 0, 0, -1), "", 0.5f);
             Button<HomeButtonScript>("home");
         }
     }

@@ -41,11 +41,22 @@ public class Play
 
     public void Wait(float seconds) { Engine.Wait(seconds); }
 
-    /// <summary>Runs frames until the line has been printed (or the time runs out).</summary>
+    int seen;
+
+    /// <summary>Runs frames until the line is printed after what the last WaitFor found (or the time runs out).</summary>
     public bool WaitFor(string line, float seconds = 30)
     {
-        for (int i = 0; i < seconds * 30 && !Log.Contains(line); i++) Engine.RunFrame();
-        return Log.Contains(line);
+        for (int i = 0; ; i++)
+        {
+            int at = Log.IndexOf(line, seen);
+            if (at >= 0)
+            {
+                seen = at + 1;
+                return true;
+            }
+            if (i >= seconds * 30) return false;
+            Engine.RunFrame();
+        }
     }
 
     public static Vector3 ScreenPoint(GameObject go) { return Camera.main.WorldToScreenPoint(go.transform.position); }
