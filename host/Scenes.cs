@@ -20,6 +20,7 @@ namespace Host
             Engine.RegisterScene(Tags.bingo, Bingo);
             Engine.RegisterScene(Tags.settings, Settings);
             Engine.RegisterScene(Tags.wordList, WordList);
+            Engine.RegisterScene(Tags.parentGate, ParentGate);
         }
 
         // ---- helpers -------------------------------------------------------------------------
@@ -167,6 +168,17 @@ namespace Host
             popup.button = buy.AddComponent<InfoButton>();
             popup.button.button = Sprite(Child(buy, "buy button", Vector3.zero), 4, 0.8f);
             popup.button.buttonColor = Color.white;
+
+            Button<BuySightWords>("buy", 0.8f);
+            Button<RateButton>("rate", 0.8f);
+            Button<MoreButton>("more apps", 0.8f);
+            Obj("link loader", 0, 0, 0).AddComponent<LinkLoader>();
+            GameObject sound = Obj("sound", 0, 0, 0);
+            Sprite(sound, 0.8f, 0.8f);
+            sound.AddComponent<BoxCollider>().size = new Vector3(0.8f, 0.8f, 0.2f);
+            SoundToggleScript toggle = sound.AddComponent<SoundToggleScript>();
+            toggle.off = Child(sound, "sound off", new Vector3(0, 0, -0.1f));
+            Sprite(toggle.off, 0.8f, 0.8f);
         }
     
         static void WordWheel()
@@ -405,6 +417,29 @@ namespace Host
             list.completed = Text(Obj("completed", 0, 0, -1), "", 0.5f);
             list.remaining = Text(Obj("remaining", 0, 0, -1), "", 0.5f);
             Button<HomeButtonScript>("home");
+        }
+    
+        static GUITexture Shape(string name)
+        {
+            GUITexture shape = Obj(name, 0, 0, 1).AddComponent<GUITexture>();
+            shape.texture = Texture(name);
+            return shape;
+        }
+
+        static void ParentGate()
+        {
+            MainCamera();
+            ParentGate gate = Obj("parent gate", 0, 0, 0).AddComponent<ParentGate>();
+            gate.parentGateSkin = new GUISkin();
+            gate.circle1 = Shape("circle1");
+            gate.circle2 = Shape("circle2");
+            gate.star1 = Shape("star1");
+            gate.star2 = Shape("star2");
+            gate.square1 = Shape("square1");
+            gate.sqaure2 = Shape("sqaure2");
+            gate.triangle1 = Shape("triangle1");
+            gate.triangle2 = Shape("triangle2");
+            gate.cancelButton = Shape("cancel");
         }
     }
 }
