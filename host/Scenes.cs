@@ -21,6 +21,7 @@ namespace Host
             Engine.RegisterScene(Tags.settings, Settings);
             Engine.RegisterScene(Tags.wordList, WordList);
             Engine.RegisterScene(Tags.parentGate, ParentGate);
+            Engine.RegisterScene(Tags.lastChance, LastChance);
         }
 
         // ---- helpers -------------------------------------------------------------------------
@@ -179,6 +180,13 @@ namespace Host
             SoundToggleScript toggle = sound.AddComponent<SoundToggleScript>();
             toggle.off = Child(sound, "sound off", new Vector3(0, 0, -0.1f));
             Sprite(toggle.off, 0.8f, 0.8f);
+
+            for (int i = 0; i < 3; i++)
+            {
+                GameObject cloud = Obj("cloud", -10 + 7 * i, 3.6f - i * 0.4f, 5);
+                Sprite(cloud, 2.5f, 1.2f);
+                cloud.AddComponent<CloudScript>();
+            }
         }
     
         static void WordWheel()
@@ -283,6 +291,11 @@ namespace Host
             scene.doorColor = Doors.DoorStyle.gray;
             Button<Speaker>("speaker").position = Speaker.Position.bottomRight;
             Button<HomeButtonScript>("home");
+
+            GameObject plane = Obj("plane", 0, 0, -5);
+            Sprite(plane, 1.6f, 0.8f);
+            plane.AddComponent<Rigidbody2D>();
+            plane.AddComponent<FlightController>();
         }
 
         static FlipCard Card(string name, Doors.DoorStyle doorColor)
@@ -383,6 +396,21 @@ namespace Host
             Button<HintButton>("hint");
             Button<Speaker>("speaker").position = Speaker.Position.bottomRight;
             Button<HomeButtonScript>("home");
+
+            Creature<ChameleonScript>(Obj("chameleon", 0, 0, -2), 1.6f, 0.8f);
+            Creature<LandAnimalController>(Obj("frog", 0, 0, -2), 1, 0.8f);
+            Creature<PositionalBird>(Obj("bird", -8, 3, -2), 1, 0.6f);
+            GameObject bee = Obj("bee", 0, 0, -8);
+            Sprite(bee, 0.5f, 0.4f);
+            bee.AddComponent<Rigidbody2D>();
+            bee.AddComponent<BeeController>();
+            GameObject spider = Obj("spider", 0, 0, -2);
+            Sprite(spider, 0.8f, 0.6f);
+            spider.AddComponent<Rigidbody2D>();
+            spider.AddComponent<PurpleSpiderController>();
+            GameObject bird = Prefab("bird");
+            Creature<PositionalBird>(bird, 1, 0.6f);
+            Obj("bird spawner", 0, 0, 0).AddComponent<RandomSpawner>().spawnItem = bird;
         }
     
         static Toggle Toggle(string name)
@@ -440,6 +468,18 @@ namespace Host
             gate.triangle1 = Shape("triangle1");
             gate.triangle2 = Shape("triangle2");
             gate.cancelButton = Shape("cancel");
+        }
+    
+        static void LastChance()
+        {
+            MainCamera();
+            Button<BuyButtonScript>("buy", 0.8f);
+            Button<LaterButtonScript>("later", 0.8f);
+            Button<CancelButton>("cancel", 0.8f);
+            GameObject fader = Obj("fader", 0, 0, 5);
+            fader.tag = Tags.fader;
+            fader.AddComponent<GUITexture>().color = Color.black;
+            fader.AddComponent<SceneFadeInOut>();
         }
     }
 }

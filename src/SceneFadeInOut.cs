@@ -25,7 +25,6 @@ public class SceneFadeInOut : MonoBehaviour {
         if (fader == null)
         {
             fader = this;
-            DontDestroyOnLoad(gameObject);
             // The overlay covers the full screen in pixels and is set again before each fade in
             // case the size changed.
             guiTexture.pixelInset = new Rect(0, 0, Screen.width, Screen.height);

@@ -20,6 +20,9 @@ public class BingoTests
     {
         Play play = Play.AtActivity(8, "JungleBingo");
         Assert.True(play.WaitFor("[sound] instructions"));
+        // The creatures crossing the board would take the taps meant for the words under them.
+        foreach (string creature in new[] { "chameleon", "frog", "bird", "bee", "spider", "bird spawner" })
+            foreach (GameObject go in Play.Named(creature)) Object.Destroy(go);
         play.Wait(1.5f);
         return play;
     }

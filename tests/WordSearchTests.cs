@@ -13,7 +13,7 @@ public class WordSearchTests
         return Play.ScreenPoint(letters[(int)row * 10 + (int)col]);
     }
 
-    static void DragCells(Vector2 from, Vector2 to)
+    public static void DragCells(Vector2 from, Vector2 to)
     {
         Vector3 a = Cell(from.x, from.y), b = Cell(to.x, to.y);
         Engine.Drag(a.x, a.y, b.x, b.y);
