@@ -35,7 +35,7 @@ public class CreatureTests
         {
             if (Play.Named("shark").Count > 0) break;
             Vector2[] cells = grid.getLocation(word.word);
-            WordSearchTests.DragCells(cells[0], cells[cells.Length - 1]);
+            Play.DragCells(cells[0], cells[cells.Length - 1]);
         }
         GameObject shark = Play.Named("shark").Single();
         for (int i = 0; i < 30 * 10 && Mathf.Abs(shark.transform.position.x) > 6; i++) Engine.RunFrame();

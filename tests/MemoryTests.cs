@@ -4,28 +4,12 @@ using Xunit;
 
 public class MemoryTests
 {
-    public static FlipCard[] Cards()
-    {
-        return Engine.Objects.Select(o => o.GetComponent<FlipCard>()).Where(c => c != null && c.gameObject.activeInHierarchy).ToArray();
-    }
-
-    public static void FindAllPairs(Play play, FlipCard[] cards)
-    {
-        foreach (IGrouping<string, FlipCard> pair in cards.GroupBy(c => c.Word.GetWordValue()))
-        {
-            play.Tap(pair.First().gameObject);
-            play.Tap(pair.Last().gameObject);
-            play.Wait(2);
-            Assert.All(pair, c => Assert.False(c.gameObject.activeSelf));
-        }
-    }
-
     [Fact]
     public void SixPairsFoundEndTheRoundAndAMismatchTurnsBack()
     {
         Play play = Play.AtActivity(3, "Memory");
         play.Wait(1.5f);
-        FlipCard[] cards = Cards();
+        FlipCard[] cards = Play.Cards();
         Assert.Equal(12, cards.Length);
 
         FlipCard first = cards[0], other = cards.First(c => c.Word.GetWordValue() != first.Word.GetWordValue());
@@ -35,7 +19,7 @@ public class MemoryTests
         Assert.False(first.Locked || other.Locked);
         Assert.False(first.Word.renderer.enabled || other.Word.renderer.enabled);
 
-        FindAllPairs(play, cards);
+        Play.FindAllPairs(play, cards);
         Assert.True(play.WaitFor("[sound] applause", 2));
         Assert.True(play.WaitFor("[scene] underwater", 3));
         Assert.Empty(play.Errors);

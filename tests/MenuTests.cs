@@ -28,7 +28,7 @@ public class SolvedLevelTests
     {
         Play play = Play.AtActivity(10, "Memory");
         play.Wait(1.5f);
-        MemoryTests.FindAllPairs(play, MemoryTests.Cards());
+        Play.FindAllPairs(play, Play.Cards());
         Assert.True(play.WaitFor("[scene] MainMenu", 5));
         play.Wait(2);
         Assert.True(GameControl.control.IsLevelSolved(0));

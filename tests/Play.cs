@@ -75,4 +75,35 @@ public class Play
     }
 
     public IEnumerable<string> Errors { get { return Log.Where(l => l.StartsWith("[error]")); } }
+
+    /// <summary>The grid's letters, by row from the top and column from the left.</summary>
+    static Vector3 Cell(float row, float col)
+    {
+        List<GameObject> letters = Named("letter").Where(l => l.GetComponent<DynamicText>().GetText().Length == 1)
+            .OrderByDescending(l => System.Math.Round(ScreenPoint(l).y)).ThenBy(l => ScreenPoint(l).x).ToList();
+        return ScreenPoint(letters[(int)row * 10 + (int)col]);
+    }
+
+    public static void DragCells(Vector2 from, Vector2 to)
+    {
+        Vector3 a = Cell(from.x, from.y), b = Cell(to.x, to.y);
+        Engine.Drag(a.x, a.y, b.x, b.y);
+    }
+
+    public static FlipCard[] Cards()
+    {
+        return Engine.Objects.Select(o => o.GetComponent<FlipCard>()).Where(c => c != null && c.gameObject.activeInHierarchy).ToArray();
+    }
+
+    public static void FindAllPairs(Play play, FlipCard[] cards)
+    {
+        foreach (IGrouping<string, FlipCard> pair in cards.GroupBy(c => c.Word.GetWordValue()))
+        {
+            play.Tap(pair.First().gameObject);
+            play.Tap(pair.Last().gameObject);
+            play.Wait(2);
+            Xunit.Assert.All(pair, c => Xunit.Assert.False(c.gameObject.activeSelf));
+        }
+    }
+
 }
