@@ -91,6 +91,14 @@ namespace Host
             return go.AddComponent<T>();
         }
 
+        /// <summary>A script behind the scene's other objects with a collider across the screen, so its OnMouseDown gets the taps.</summary>
+        static T Board<T>(string name) where T : MonoBehaviour, new()
+        {
+            GameObject board = Obj(name, 0, 0, 1);
+            board.AddComponent<BoxCollider2D>().size = new Vector2(18, 10);
+            return board.AddComponent<T>();
+        }
+
         /// <summary>A panel's tap area, off until the panel has faded in.</summary>
         static void PanelCollider(GameObject panel, float radius)
         {
@@ -126,10 +134,7 @@ namespace Host
         {
             MainCamera();
 
-            // Behind the buttons, across the screen, so Title's OnMouseDown gets the taps.
-            GameObject board = Obj("level board", 0, 0, 1);
-            board.AddComponent<BoxCollider2D>().size = new Vector2(18, 10);
-            Title title = board.AddComponent<Title>();
+            Title title = Board<Title>("level board");
             title.buttonBackground = Prefab("level button");
             Sprite(title.buttonBackground, 2.4f, 1.2f);
             title.disabledBackground = Prefab("locked level button");
@@ -316,9 +321,7 @@ namespace Host
         {
             MainCamera();
             // Made before the card templates, so it hides them before their own Start runs.
-            GameObject board = Obj("card board", 0, 0, 1);
-            board.AddComponent<BoxCollider2D>().size = new Vector2(18, 10);
-            MemoryController memory = board.AddComponent<MemoryController>();
+            MemoryController memory = Board<MemoryController>("card board");
             memory.numCols = 4;
             memory.numRows = 3;
             memory.template = WordTemplate("sample", false);
@@ -383,9 +386,7 @@ namespace Host
         static void Bingo()
         {
             MainCamera();
-            GameObject board = Obj("bingo board", 0, 0, 1);
-            board.AddComponent<BoxCollider2D>().size = new Vector2(18, 10);
-            BingoController bingo = board.AddComponent<BingoController>();
+            BingoController bingo = Board<BingoController>("bingo board");
             bingo.numCols = 4;
             bingo.template = WordTemplate("sample", false);
             bingo.doorColor = Doors.DoorStyle.rainbow;

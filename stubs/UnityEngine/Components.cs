@@ -17,8 +17,6 @@ namespace UnityEngine
 
     public class Font : Object { }
 
-    public class Shader : Object { }
-
     public class Material : Object
     {
         public Color color = Color.white;
@@ -170,12 +168,6 @@ namespace UnityEngine
         {
             events.Add(new KeyValuePair<string, KeyValuePair<float, string>>(boolName, new KeyValuePair<float, string>(seconds, message)));
             return this;
-        }
-
-        public bool GetBool(string name)
-        {
-            bool value;
-            return bools.TryGetValue(name, out value) && value;
         }
 
         public void SetBool(string name, bool value)

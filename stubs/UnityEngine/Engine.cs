@@ -156,8 +156,6 @@ namespace UnityEngine
             {
                 if (co.done || co.owner.destroyed || !co.owner.gameObject.activeInHierarchy) { co.done = true; continue; }
                 if (Time.frameCount < co.resumeFrame || Time.time < co.resumeTime - 1e-4f) continue;
-                if (co.waitFor != null && !co.waitFor.done) continue;
-                co.waitFor = null;
                 Step(co);
             }
             coroutines.RemoveAll(c => c.done);
@@ -506,8 +504,7 @@ namespace UnityEngine
                 Print("[error] Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            Coroutine co = new Coroutine { owner = owner };
-            co.stack.Push(routine);
+            Coroutine co = new Coroutine { owner = owner, routine = routine };
             coroutines.Add(co);
             Step(co);
             return co;
@@ -518,36 +515,22 @@ namespace UnityEngine
             foreach (Coroutine co in coroutines) if (co.owner == (object)owner) co.done = true;
         }
 
+        /// <summary>Runs to the next yield: null waits a frame, WaitForSeconds waits virtual time.</summary>
         static void Step(Coroutine co)
         {
-            while (!co.done)
+            try
             {
-                if (co.stack.Count == 0) { co.done = true; return; }
-                IEnumerator top = co.stack.Peek();
-                bool more;
-                try
-                {
-                    more = top.MoveNext();
-                }
-                catch (Exception e)
-                {
-                    Error(e);
-                    co.done = true;
-                    return;
-                }
-                if (!more)
-                {
-                    co.stack.Pop();
-                    continue;
-                }
-                object yielded = top.Current;
-                co.resumeFrame = Time.frameCount + 1;
-                co.resumeTime = 0;
-                if (yielded is WaitForSeconds) co.resumeTime = Time.time + ((WaitForSeconds)yielded).seconds;
-                else if (yielded is Coroutine) co.waitFor = (Coroutine)yielded;
-                else if (yielded is IEnumerator) { co.stack.Push((IEnumerator)yielded); continue; }
+                co.done = !co.routine.MoveNext();
+            }
+            catch (Exception e)
+            {
+                Error(e);
+                co.done = true;
                 return;
             }
+            co.resumeFrame = Time.frameCount + 1;
+            WaitForSeconds wait = co.done ? null : co.routine.Current as WaitForSeconds;
+            co.resumeTime = wait != null ? Time.time + wait.seconds : 0;
         }
 
         // ---- scenes ------------------------------------------------------------------------------

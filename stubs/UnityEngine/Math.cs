@@ -45,7 +45,6 @@ namespace UnityEngine
         public float x, y, z;
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) { this.x = x; this.y = y; z = 0; }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 
@@ -119,8 +118,6 @@ namespace UnityEngine
         {
             return p.x >= x && p.x < x + width && p.y >= y && p.y < y + height;
         }
-
-        public bool Contains(Vector3 p) { return Contains(new Vector2(p.x, p.y)); }
     }
 
     public struct Bounds

@@ -80,8 +80,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public int layer;
 
-        public GameObject() : this("GameObject") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -254,12 +252,11 @@ namespace UnityEngine
 
     public class Coroutine
     {
-        internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        internal IEnumerator routine;
         internal MonoBehaviour owner;
         internal bool done;
         internal int resumeFrame;
         internal float resumeTime;
-        internal Coroutine waitFor;
     }
 
     public class YieldInstruction { }
