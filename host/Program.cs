@@ -58,11 +58,11 @@ namespace Host
             Scenes.Sprite(controller.xObj, 0.6f, 0.6f);
         }
 
-        /// <summary>Runs one command line; false for quit.</summary>
-        public static bool Run(string line)
+        /// <summary>Runs one command line.</summary>
+        public static void Run(string line)
         {
             string[] w = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-            if (w.Length == 0 || w[0].StartsWith("#")) return true;
+            if (w.Length == 0 || w[0].StartsWith("#")) return;
             try
             {
                 switch (w[0])
@@ -70,26 +70,25 @@ namespace Host
                     case "look":
                         foreach (string seen in Look()) Console.WriteLine(seen);
                         Console.WriteLine("--");
-                        return true;
+                        return;
                     case "tap":
                         Engine.Tap(Number(w[1]), Number(w[2]));
-                        return true;
+                        return;
                     case "drag":
                         Engine.Drag(Number(w[1]), Number(w[2]), Number(w[3]), Number(w[4]));
-                        return true;
+                        return;
                     case "wait":
                         Engine.Wait(Number(w[1]));
-                        return true;
+                        return;
                     case "quit":
                         Application.Quit();
-                        return false;
+                        return;
                 }
             }
             catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
             {
             }
             Console.WriteLine("? commands: look, tap X Y, drag X1 Y1 X2 Y2, wait S, quit");
-            return true;
         }
 
         static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
