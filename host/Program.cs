@@ -115,20 +115,12 @@ namespace Host
                     parts.Add(OnScreen(dynamicText.bounds));
                 }
                 GUITexture texture = go.GetComponent<GUITexture>();
-                if (texture != null && texture.enabled && texture.color.a >= 0.05f)
-                {
-                    Rect r = texture.pixelInset;
-                    r.x += go.transform.position.x * Screen.width;
-                    r.y += go.transform.position.y * Screen.height;
-                    parts.Add(r);
-                }
+                if (texture != null && texture.enabled && texture.color.a >= 0.05f) parts.Add(texture.ScreenRect);
                 GUIText guiText = go.GetComponent<GUIText>();
                 if (guiText != null && guiText.enabled && guiText.text.Length > 0 && guiText.color.a >= 0.05f)
                 {
                     text = guiText.text;
-                    float width = 0.6f * guiText.fontSize * text.Length;
-                    Vector2 c = guiText.pixelOffset + new Vector2(go.transform.position.x * Screen.width, go.transform.position.y * Screen.height);
-                    parts.Add(new Rect(c.x - width / 2, c.y - guiText.fontSize / 2f, width, guiText.fontSize));
+                    parts.Add(guiText.ScreenRect);
                 }
                 Collider2D collider2D = go.GetComponent<Collider2D>();
                 if (collider2D != null && collider2D.enabled) parts.Add(OnScreen(collider2D.bounds));

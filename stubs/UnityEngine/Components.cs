@@ -289,7 +289,7 @@ namespace UnityEngine
         public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
         public Rect pixelInset;
 
-        internal Rect ScreenRect
+        public Rect ScreenRect
         {
             get { Vector2 o = ScreenOffset; return new Rect(pixelInset.x + o.x, pixelInset.y + o.y, pixelInset.width, pixelInset.height); }
         }
@@ -305,7 +305,7 @@ namespace UnityEngine
         public Vector2 pixelOffset;
         public Color color = Color.white;
 
-        internal Rect ScreenRect
+        public Rect ScreenRect
         {
             get
             {

@@ -116,7 +116,7 @@ namespace UnityEngine
             Time.deltaTime = Time.FrameTime;
             Input.Set(touches);
 
-            foreach (MonoBehaviour mb in Behaviours())
+            foreach (MonoBehaviour mb in Live<MonoBehaviour>())
             {
                 if (!mb.started && mb.awoken && mb.enabled && !mb.destroyed && mb.gameObject.activeInHierarchy)
                 {
@@ -198,11 +198,6 @@ namespace UnityEngine
             return list;
         }
 
-        static List<MonoBehaviour> Behaviours()
-        {
-            return Live<MonoBehaviour>();
-        }
-
         static MethodInfo Find(Type type, string name)
         {
             string key = type.FullName + ":" + name;
@@ -247,7 +242,7 @@ namespace UnityEngine
 
         static void SendToAll(string message, bool onlyStarted)
         {
-            foreach (MonoBehaviour mb in Behaviours())
+            foreach (MonoBehaviour mb in Live<MonoBehaviour>())
             {
                 if (mb.destroyed || !mb.enabled || !mb.gameObject.activeInHierarchy || (onlyStarted && !mb.started)) continue;
                 if (Find(mb.GetType(), message) != null) Send(mb, message);
@@ -285,25 +280,10 @@ namespace UnityEngine
 
             Camera cam = Camera.main;
             if (cam == null) return null;
-            Vector3 w = cam.ScreenToWorldPoint(new Vector3(p.x, p.y, 0));
-            GameObject best = null;
-            float bestDepth = float.MaxValue;
-            foreach (Collider2D c in Live<Collider2D>())
-            {
-                Bounds b = c.bounds;
-                if (c.enabled && Inside(b, w) && c.transform.position.z < bestDepth) { best = c.gameObject; bestDepth = c.transform.position.z; }
-            }
-            foreach (Collider c in Live<Collider>())
-            {
-                Bounds b = c.bounds;
-                if (c.enabled && Inside(b, w) && b.min.z < bestDepth) { best = c.gameObject; bestDepth = b.min.z; }
-            }
-            return best;
-        }
-
-        static bool Inside(Bounds b, Vector3 w)
-        {
-            return w.x >= b.min.x && w.x <= b.max.x && w.y >= b.min.y && w.y <= b.max.y;
+            Collider2D flat = Physics2D.OverlapPoint(cam.ScreenToWorldPoint(new Vector3(p.x, p.y, 0)));
+            RaycastHit hit;
+            if (Physics.Raycast(cam.ScreenPointToRay(p), out hit) && (flat == null || hit.collider.bounds.min.z < flat.transform.position.z)) return hit.collider.gameObject;
+            return flat != null ? flat.gameObject : null;
         }
 
         // ---- waking, sleeping, destroying -------------------------------------------------------
@@ -581,7 +561,7 @@ namespace UnityEngine
             }
             if (levelLoaded)
             {
-                foreach (MonoBehaviour mb in Behaviours()) if (!mb.destroyed) Send(mb, "OnLevelWasLoaded");
+                foreach (MonoBehaviour mb in Live<MonoBehaviour>()) if (!mb.destroyed) Send(mb, "OnLevelWasLoaded");
             }
             busy--;
             if (busy == 0)
