@@ -5,11 +5,11 @@ public class LinkLoader : MonoBehaviour {
     private static Dictionary<string, int> cc;
 
     /// <summary>
-    /// A stored "linkStr" opens a store page when the scene starts.
+    /// A stored "linkStr" opens a store page when the scene starts, once the parent gate was passed.
     /// </summary>
     void Start()
     {
-        if (PlayerPrefs.HasKey("linkStr"))
+        if (GameControl.control.LoadLink && PlayerPrefs.HasKey("linkStr"))
         {
             ShowLink();
         }

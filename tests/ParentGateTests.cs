@@ -16,14 +16,14 @@ public class ParentGateTests
         return play;
     }
 
-    static void TapShape(string name)
+    internal static void TapShape(string name)
     {
         Vector2 c = Play.Named(name)[0].GetComponent<GUITexture>().pixelInset.center;
         Engine.Tap(c.x, c.y);
     }
 
     /// <summary>The two shapes the label names, and one of another kind.</summary>
-    static string[] Asked(out string other)
+    internal static string[] Asked(out string other)
     {
         string label = GUI.LastFrame.First(d => d.kind == "label").text;
         string kind = label.Split(' ')[2].Substring(0, 3).Replace("squ", "sq");
@@ -67,5 +67,14 @@ public class ParentGateTests
         play.Wait(2);
         Assert.DoesNotContain(play.Log, l => l.StartsWith("[url]"));
         Assert.False(PlayerPrefs.HasKey(Tags.linkStr));
+    }
+
+    [Fact]
+    public void LeavingTheGameAtTheGateOpensNoLinkOnTheNextStart()
+    {
+        Play play = AtGate();
+        Play again = new Play("MainMenu", play.Data);
+        again.Wait(2.5f);
+        Assert.DoesNotContain(again.Log, l => l.StartsWith("[url]"));
     }
 }
