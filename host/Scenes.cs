@@ -243,8 +243,9 @@ namespace Host
         static VehicleItem Vehicle(VehicleItem.VehicleType type, float x, float y, DynamicText itemText)
         {
             GameObject go = Obj(type.ToString(), x, y, -1);
-            Sprite(go, 2.6f, 1.3f);
-            go.AddComponent<BoxCollider2D>().size = new Vector2(2.6f, 1.3f);
+            // Tall enough to hold the word, which a car carries 0.75 below its centre.
+            Sprite(go, 2.6f, 2.6f);
+            go.AddComponent<BoxCollider2D>().size = new Vector2(2.6f, 2.6f);
             // The drive animation: the vehicle is on its way after about 0.5 s and across at 3 s.
             go.AddComponent<Animator>()
                 .When("enterLeft", 0.5f, "Began").When("enterLeft", 3, "Finished")
@@ -477,6 +478,7 @@ namespace Host
             Button<BuyButtonScript>("buy", 0.8f);
             Button<LaterButtonScript>("later", 0.8f);
             Button<CancelButton>("cancel", 0.8f);
+            Obj("link loader", 0, 0, 0).AddComponent<LinkLoader>();
             GameObject fader = Obj("fader", 0, 0, 5);
             fader.tag = Tags.fader;
             fader.AddComponent<GUITexture>().color = Color.black;

@@ -21,6 +21,26 @@ public class LastChanceTests
         Assert.True(play.WaitFor("[scene] WordList", 3));
         Assert.Empty(play.Errors);
     }
+
+    [Fact]
+    public void BuyThroughTheGateOpensTheBuyPageOnLastChanceOnly()
+    {
+        Play play = new Play("LastChance");
+        play.Wait(2);
+        play.Tap(Play.Named("buy")[0]);
+        Assert.True(play.WaitFor("[scene] ParentGate", 1));
+        play.Wait(0.1f);
+        foreach (string shape in ParentGateTests.Asked(out _)) ParentGateTests.TapShape(shape);
+        Assert.True(play.WaitFor("[scene] LastChance", 1));
+        play.Wait(2);
+        Assert.Single(play.Log, l => l.StartsWith("[url]"));
+        Assert.Contains("[url] market://details?id=com.example.AdvSightWordsGGL", play.Log);
+
+        play.Tap(Play.Named("later")[0]);
+        Assert.True(play.WaitFor("[scene] MainMenu", 3));
+        play.Wait(2);
+        Assert.Single(play.Log, l => l.StartsWith("[url]"));
+    }
 }
 
 public class CreatureTests

@@ -4,9 +4,9 @@ using Xunit;
 
 public class VehicleTests
 {
-    static GameObject VehicleCarrying(string word)
+    static GameObject Word(string word)
     {
-        return Play.Named("vehicle word").Where(t => t.GetComponent<DynamicText>().GetText() == word).Select(t => t.transform.parent.parent.gameObject).FirstOrDefault();
+        return Play.Named("vehicle word").FirstOrDefault(t => t.GetComponent<DynamicText>().GetText() == word);
     }
 
     [Fact]
@@ -18,10 +18,10 @@ public class VehicleTests
         {
             play.Wait(2);
             string word = play.LastSpoken("instructions", "right", "wrong", "music");
-            GameObject vehicle = VehicleCarrying(word);
-            for (int i = 0; i < 30 * 10 && vehicle == null; i++, Engine.RunFrame()) vehicle = VehicleCarrying(word);
-            if (problem == 0) vehicle = Play.Named("vehicle word").First(t => t.GetComponent<DynamicText>().GetText() != word).transform.parent.parent.gameObject;
-            play.Tap(vehicle);
+            GameObject shown = Word(word);
+            for (int i = 0; i < 30 * 10 && shown == null; i++, Engine.RunFrame()) shown = Word(word);
+            if (problem == 0) shown = Play.Named("vehicle word").First(t => t.GetComponent<DynamicText>().GetText() != word);
+            play.Tap(shown);
             Assert.Equal(problem == 0 ? "[sound] wrong" : "[sound] right", play.Log.Last(l => l.StartsWith("[sound]")));
             play.Wait(1.5f);
         }
