@@ -115,6 +115,8 @@ namespace UnityEngine
                 Bounds b = c.bounds;
                 if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 if (point.x < b.min.x - radius || point.x > b.max.x + radius || point.y < b.min.y - radius || point.y > b.max.y + radius) continue;
+                // A circle collider is round: the point must lie within both radii of its centre.
+                if (c is CircleCollider2D && Vector2.Distance(point, c.transform.position) > Math.Max(b.size.x, b.size.y) / 2 + radius) continue;
                 if (found == null || c.transform.position.z < found.transform.position.z) found = c;
             }
             return found;
