@@ -25,11 +25,7 @@ public class LastChanceTests
     [Fact]
     public void BuyThroughTheGateOpensTheBuyPageOnLastChanceOnly()
     {
-        Play play = new Play("LastChance");
-        play.Wait(2);
-        play.Tap(Play.Named("buy")[0]);
-        Assert.True(play.WaitFor("[scene] ParentGate", 1));
-        play.Wait(0.1f);
+        Play play = ParentGateTests.AtGate("LastChance", "buy");
         foreach (string shape in ParentGateTests.Asked(out _)) ParentGateTests.TapShape(shape);
         Assert.True(play.WaitFor("[scene] LastChance", 1));
         play.Wait(2);

@@ -6,11 +6,12 @@ public class ParentGateTests
 {
     static readonly string[] Shapes = { "circle1", "circle2", "star1", "star2", "square1", "sqaure2", "triangle1", "triangle2" };
 
-    static Play AtGate()
+    /// <summary>Starts at the scene and taps the store button that leads to the gate.</summary>
+    internal static Play AtGate(string startScene = "MainMenu", string button = "more apps")
     {
-        Play play = new Play("MainMenu");
+        Play play = new Play(startScene);
         play.Wait(2.5f);
-        play.Tap(Play.Named("more apps")[0]);
+        play.Tap(Play.Named(button)[0]);
         Assert.True(play.WaitFor("[scene] ParentGate", 1));
         play.Wait(0.1f);
         return play;
