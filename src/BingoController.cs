@@ -196,8 +196,9 @@ public class BingoController : MonoBehaviour
 	/// </summary>
 	private void Replay()
 	{
-		// Ignored while a word, hint or replay is playing; SetReady re-enables input after 1.85 s.
-		if (ready)
+		// Ignored while a word, hint or replay is playing, or before the first word is chosen;
+		// SetReady re-enables input after 1.85 s.
+		if (ready && currentWord != null)
 		{
 			ready = false;
 			
@@ -263,7 +264,7 @@ public class BingoController : MonoBehaviour
 	
 	public void DoHint()
 	{
-		if (ready)
+		if (ready && currentWord != null)
 		{
 			ready = false;
 			StartCoroutine(currentWord.ExpandContract(0.9f, 1.5f));
@@ -439,8 +440,8 @@ public class BingoController : MonoBehaviour
 	void OnMouseDown()
 	{
 		// Taps are ignored while ready is false: during a sound, a hint, a replay or the end of
-		// the level.
-		if (ready)
+		// the level; and before PlayBingo has chosen the first word.
+		if (ready && currentWord != null)
 		{
 			//loop through game board and find out which word was pressed
 			for (int i = 0; i < numCols; i++)

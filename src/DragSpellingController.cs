@@ -74,10 +74,16 @@ public class DragSpellingController : MonoBehaviour
         word = SightWords.GetValue(wordList[curWord]);
 
         // Words shorter than two letters are skipped: a single letter can never be moved out of
-        // place, so ShuffleLetters would never accept a shuffle.
+        // place, so ShuffleLetters would never accept a shuffle. When the skipped word was the
+        // last, Initialize runs again to end the list.
         while (word.Length < 2)
         {
             curWord++;
+            if (curWord >= wordList.Length)
+            {
+                StartCoroutine(Initialize(0));
+                yield break;
+            }
             word = SightWords.GetValue(wordList[curWord]);
         }
 
@@ -257,7 +263,7 @@ public class DragSpellingController : MonoBehaviour
 
     public void PlayHint()
     {
-		if(ready)
+		if(ready && numRemaining > 0)
 		{
 			ready = false;
 			hintText.guiText.text = string.Empty;

@@ -251,9 +251,10 @@ public class DragTile : MonoBehaviour {
 			
 			float rate = 1 / (time / 2);
 			
-			// Keeps the cached corner, so the tile grows up and to the right from its lower-left
-			// corner.
-			Rect tempInset = inset;
+			// Starts from the square as it stands now and scales it with the font, so the tile grows
+			// up and to the right from its lower-left corner and ends at its own size.
+			Rect origInset = tile.pixelInset;
+			Rect tempInset = origInset;
 			
 			float i = 0;
 			while( i < 1 )
@@ -261,8 +262,8 @@ public class DragTile : MonoBehaviour {
 				i += Time.deltaTime * rate;
 				currentSize = Mathf.Lerp( origSize, targetSize, i );
 				
-				tempInset.width = currentSize;
-				tempInset.height = currentSize;
+				tempInset.width = origInset.width * currentSize / origSize;
+				tempInset.height = origInset.height * currentSize / origSize;
 				
 				tile.pixelInset = tempInset;
 				text.fontSize = (int) currentSize;
@@ -276,8 +277,8 @@ public class DragTile : MonoBehaviour {
 				i += Time.deltaTime * rate;
 				currentSize = Mathf.Lerp( targetSize, origSize, i );
 				
-				tempInset.width = currentSize;
-				tempInset.height = currentSize;
+				tempInset.width = origInset.width * currentSize / origSize;
+				tempInset.height = origInset.height * currentSize / origSize;
 				
 				tile.pixelInset = tempInset;
 				text.fontSize = (int) currentSize;
@@ -316,7 +317,7 @@ public class DragTile : MonoBehaviour {
 	        text.pixelOffset = inset.center;
 	        break;
 	      }
-	      else if (touch.fingerId == fingerId && touch.phase == TouchPhase.Ended)
+	      else if (touch.fingerId == fingerId && (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled))
 	      {
 	        fingerId = -1;
 			touchOffset = Vector2.zero;

@@ -447,9 +447,9 @@ public class MainGameScript : MonoBehaviour
         if (wordAudio[wordIndex]!= null && soundOn)
             AudioSource.PlayClipAtPoint(wordAudio[wordIndex], Camera.main.transform.position);
 
-        // The highlight stays for the clip length plus 0.75 seconds; hinting stays true until then
-        // so hints cannot overlap.
-        yield return new WaitForSeconds(wordAudio[wordIndex].length + 0.75f);
+        // The highlight stays for the clip length (none without a clip) plus 0.75 seconds; hinting
+        // stays true until then so hints cannot overlap.
+        yield return new WaitForSeconds((wordAudio[wordIndex] != null ? wordAudio[wordIndex].length : 0) + 0.75f);
 
         wordDisplayList[wordIndex].UseDefaultColor();
         grid[(int)hint[0].x][(int)hint[0].y].UseDefaultColor();
@@ -693,8 +693,11 @@ public class MainGameScript : MonoBehaviour
                             return true;
                         }
                     }
-                    // Clearing pointerId lets a new finger start a fresh drag after a match.
+                    // Clearing pointerId lets a new finger start a fresh drag after a match, and
+                    // the emptied builders let it read from scratch.
                     pointerId = -1;
+                    forward.Remove(0, forward.Length);
+                    backward.Remove(0, backward.Length);
                     ResetPoints();
                     selecting = false;
                     return true;

@@ -12,7 +12,7 @@ public class WordScript : MonoBehaviour {
 
 	private AudioClip sound;
 	private Rect bounds;
-	public Vector2 origPos;	// lets us keep track of where it goes
+	public Vector3 origPos;	// lets us keep track of where it goes
 	private bool solved = false;
 	private bool busy = false;
 	public Color lerpColor;
@@ -101,8 +101,7 @@ public class WordScript : MonoBehaviour {
 	// set sound from resource
 	public void SetSound(string clipName){
 
-		// The clip is loaded by the word's current text; clipName is not used.
-		sound = Resources.Load<AudioClip>(GetComponent<DynamicText>().GetText());
+		sound = Resources.Load<AudioClip>(clipName);
 	}
 
 

@@ -10,6 +10,11 @@ public class SpellingTests
         Play play = Play.AtActivity(1, "Spelling");
         play.Wait(2);
         DragSpellingController spelling = Play.Named("spelling")[0].GetComponent<DragSpellingController>();
+        // A second finger's touch that the system cancels lets go of the tile, so the first finger
+        // can pick it up below.
+        Vector2 held = spelling.letterTiles[0].Inset.center;
+        Engine.RunFrame(new Touch { position = held, phase = TouchPhase.Began, fingerId = 1 });
+        Engine.RunFrame(new Touch { position = held, phase = TouchPhase.Canceled, fingerId = 1 });
 
         for (int word = 0; word < 5; word++)
         {
