@@ -31,12 +31,12 @@ public class IntermediateLevelFifteen : ILevel
             new Problem(string.Empty, new string[6] {"example", "open", "hard", "next", "beginning", "story"}, string.Empty),
             new Problem(string.Empty, new string[6] {"beginning", "example", "open", "hard", "next", "close"}, string.Empty)});
 
-        // The first problem here leads with "life" and only later ones with "always", so the
-        // group's words do not each lead exactly once.
+        // As above, each group word leads one problem, and the sixth word comes from the first
+        // group.
         TruckActivity alwaysTruck = new TruckActivity();
         alwaysTruck.Problems = new ProblemSet();
         alwaysTruck.Problems.AddData(new Problem[] {
-            new Problem(string.Empty, new string[6] {"life", "hard", "those", "both", "paper", "next"}, string.Empty),
+            new Problem(string.Empty, new string[6] {"life", "always", "those", "both", "paper", "next"}, string.Empty),
             new Problem(string.Empty, new string[6] {"always", "life", "those", "both", "paper", "hard"}, string.Empty),
             new Problem(string.Empty, new string[6] {"those", "always", "life", "both", "paper", "open"}, string.Empty),
             new Problem(string.Empty, new string[6] {"both", "those", "always", "life", "paper", "example"}, string.Empty),

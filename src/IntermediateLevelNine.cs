@@ -41,7 +41,7 @@ public class IntermediateLevelNine : ILevel
                 new string[] {"move", "land", "different", "home", "try", "been"},
                 string.Empty),
             new Problem(string.Empty,
-                new string[] {"try", "land", "different", "home", "move", "over "},
+                new string[] {"try", "land", "different", "home", "move", "over"},
                 string.Empty)});
 		
         // The second group's problems. Their sixth entries come from this level's first group, and

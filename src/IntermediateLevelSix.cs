@@ -50,7 +50,7 @@ public class IntermediateLevelSix : ILevel
         second_truck_activity.Problems = new ProblemSet();
         second_truck_activity.Problems.AddData(new Problem[] {
             new Problem(string.Empty,
-                new string[] {"same", "tell", "through", "following", "want", "show"},
+                new string[] {"same", "tell", "following", "want", "show", "through"},
                 string.Empty),
             new Problem(string.Empty,
                 new string[] {"tell", "same", "following", "want", "show", "right"},

@@ -38,7 +38,7 @@ public class IntermediateLevelThirteen : ILevel
             new Problem(string.Empty, new string[] {"eyes", "light", "thought", "head", "under", "trees" }, string.Empty),
             new Problem(string.Empty, new string[] {"light", "eyes", "thought", "head", "under", "never" }, string.Empty),
             new Problem(string.Empty, new string[] {"thought", "light", "eyes", "head", "under", "started" }, string.Empty),
-            new Problem(string.Empty, new string[] {"head", "thought", "light", "eyes", "city", "under" }, string.Empty),
+            new Problem(string.Empty, new string[] {"head", "thought", "light", "eyes", "under", "city" }, string.Empty),
             new Problem(string.Empty, new string[] {"under", "head", "thought", "light", "eyes", "earth" }, string.Empty),
         });
 

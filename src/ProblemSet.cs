@@ -16,8 +16,12 @@ public class ProblemSet {
 		}
 	}
 	
-	private Problem[] probs;
+	private Problem[] probs = new Problem[0];
+	/// <summary>
+	/// Starts the queue again from the problems last given to AddData, each once.
+	/// </summary>
 	public void InitData() {
+		dataSet = null;
 		AddData(this.probs);	
 	}
 	

@@ -548,7 +548,7 @@ public class SightWords
 
 	/// <summary>
 	/// Instance overload keyed by enum. It maps keyword-suffixed names to their plain resource
-	/// names before the default lookup by enum name.
+	/// names; any other word is looked up by its printed spelling, as GetSound(string) does.
 	/// </summary>
 	public AudioClip GetSound(Words word)
 	{
@@ -583,7 +583,7 @@ public class SightWords
 		
 		else if(word == Words.ran)
 		{
-			return Resources.Load("new") as AudioClip;
+			return Resources.Load("ran") as AudioClip;
 		}		
 		else if(word == Words.too)
 		{
@@ -593,7 +593,7 @@ public class SightWords
 		{
 			return Resources.Load("there") as AudioClip;
 		}	
-		return Resources.Load(word.ToString()) as AudioClip;
+		return GetSound(GetValue(word));
 	}
 
 	/// <summary>
@@ -784,6 +784,7 @@ public class SightWords
 				index = UnityEngine.Random.Range(0,newList.Length);
 			}
 			newList[index] = listOne[i];
+			blackList[index] = true;
 		}
 		
 		bool[] blackList2 = new bool[listTwo.Length];
@@ -803,6 +804,8 @@ public class SightWords
 			}
 			
 			newList[index2] = listTwo[index];
+			blackList[index2] = true;
+			blackList2[index] = true;
 		}
 		
 		return newList;

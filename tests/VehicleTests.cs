@@ -14,6 +14,8 @@ public class VehicleTests
     {
         Play play = Play.AtActivity(2, "factory");
         Assert.True(play.WaitFor("[sound] instructions"));
+        // The truck's five problems are asked once each: one is shown, four wait.
+        Assert.Equal(4, ((TruckActivity)GameControl.control.GetSubActivity()).Problems.DataSet.Count);
         for (int problem = 0; problem < 5; problem++)
         {
             play.Wait(2);
