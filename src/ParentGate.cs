@@ -182,7 +182,6 @@ public class ParentGate : MonoBehaviour
 		
 		rect8 = new Rect(beginX, beginY, squareW, squareW);
 		
-		// The cancel button is only given a rect here.
 		cancel = new Rect(Screen.width / 2 - Screen.width / 12, Screen.height * 0.025f, Screen.width / 6, Screen.height/ 12);
 		
 		AssignSpots();
@@ -228,6 +227,8 @@ public class ParentGate : MonoBehaviour
 		beginX += offset + squareW;
 		
 		rect8 = new Rect(beginX, beginY, squareW, squareW);
+		
+		cancel = new Rect(Screen.width / 2 - Screen.width / 12, Screen.height * 0.025f, Screen.width / 6, Screen.height/ 12);
 		
 		AssignSpots();
 	}

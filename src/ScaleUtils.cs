@@ -11,17 +11,16 @@ public class ScaleUtils : MonoBehaviour {
     }
 
     public static float GetVerticalSpeedScale() {
-        // Integer division truncates before conversion: width 1080 gives 1, not 1.78, and widths
-        // above 1920 give 0.
-        return 1920 / Screen.width;
+        // Width 1080 gives 1.78.
+        return 1920f / Screen.width;
     }
 
     public static float GetHorizontalScale() {
-        return Screen.width / 480;
+        return Screen.width / 480f;
     }
 
     public static float GetVerticalScale() {
-        return Screen.height / 320;
+        return Screen.height / 320f;
     }
 
     public static float GetSpeedScale() {

@@ -7,9 +7,10 @@ public class ParentGateTests
     static readonly string[] Shapes = { "circle1", "circle2", "star1", "star2", "square1", "sqaure2", "triangle1", "triangle2" };
 
     /// <summary>Starts at the scene and taps the store button that leads to the gate.</summary>
-    internal static Play AtGate(string startScene = "MainMenu", string button = "more apps")
+    internal static Play AtGate(string startScene = "MainMenu", string button = "more apps", bool portrait = false)
     {
         Play play = new Play(startScene);
+        if (portrait) Screen.SetResolution(720, 1280, false);
         play.Wait(2.5f);
         play.Tap(Play.Named(button)[0]);
         Assert.True(play.WaitFor("[scene] ParentGate", 1));
@@ -62,12 +63,15 @@ public class ParentGateTests
     [Fact]
     public void CancelledGateDropsTheLinkWord()
     {
-        Play play = AtGate();
-        TapShape("cancel");
-        Assert.True(play.WaitFor("[scene] MainMenu", 1));
-        play.Wait(2);
-        Assert.DoesNotContain(play.Log, l => l.StartsWith("[url]"));
-        Assert.False(PlayerPrefs.HasKey(Tags.linkStr));
+        foreach (bool portrait in new[] { false, true })
+        {
+            Play play = AtGate(portrait: portrait);
+            TapShape("cancel");
+            Assert.True(play.WaitFor("[scene] MainMenu", 1), "portrait " + portrait);
+            play.Wait(2);
+            Assert.DoesNotContain(play.Log, l => l.StartsWith("[url]"));
+            Assert.False(PlayerPrefs.HasKey(Tags.linkStr));
+        }
     }
 
     [Fact]
