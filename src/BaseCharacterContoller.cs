@@ -77,11 +77,9 @@ public class BaseCharacterContoller : MonoBehaviour
 		Vector3 spawnPos = new Vector3(posX, posY, -15);
 		gameObject.transform.position = spawnPos;
 		
-		// Rotate adds to the current rotation, and this sign flip persists between passes.
-		if(facingLeft)
-			rotation *= -1;
-		
-		transform.Rotate(new Vector3(0,0,rotation));
+		// Each pass starts upright and tilts by rotation, the other way when moving left.
+		transform.rotation = Quaternion.identity;
+		transform.Rotate(new Vector3(0,0,facingLeft ? -rotation : rotation));
 		
 		// For example, 2.5 times speed scale 1 times 2 gives 5 units per second, negated for
 		// leftward.

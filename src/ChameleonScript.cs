@@ -43,10 +43,9 @@ public class ChameleonScript : MonoBehaviour
 			{
 				Touch myTouch = Input.GetTouch(i);
 				
-				// A touch not in the Began phase ends the scan, so later touches in the list are
-				// skipped this frame.
+				// A touch not in the Began phase is passed over; later touches are still checked.
 				if(myTouch.phase != TouchPhase.Began)
-					break;
+					continue;
 					
 		        Vector3 mouseWorldPos = Camera.main.ScreenToWorldPoint(myTouch.position);
 		        Vector2 tapPoint = new Vector2(mouseWorldPos.x, mouseWorldPos.y);

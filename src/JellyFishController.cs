@@ -37,7 +37,7 @@ public class JellyFishController : MonoBehaviour
 	{
 		if(Input.touchCount > 0)
 		{
-			// Every touch phase counts, so a finger resting on it sets hit again each frame.
+			// Only a touch that begins on it counts, once per tap.
 			for(int i = 0; i < Input.touchCount; i++)
 			{ 
 				Touch myTouch = Input.GetTouch(i);
@@ -46,7 +46,7 @@ public class JellyFishController : MonoBehaviour
 		        Vector2 tapPoint = new Vector2(mouseWorldPos.x, mouseWorldPos.y);
 
 		            // Is the touch within us?
-		            if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(tapPoint))
+		            if (myTouch.phase == TouchPhase.Began && GetComponent<Collider2D>() == Physics2D.OverlapPoint(tapPoint))
 					{
 						hit = true;                              
 					}

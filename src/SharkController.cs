@@ -47,9 +47,9 @@ public class SharkController : MonoBehaviour {
 						hit =true;
 					}
 				}else{
-					// Scanning stops at the first touch that is not in the Began phase, so later
-					// touches are skipped that frame.
-					break;
+					// A touch that is not in the Began phase is passed over; later touches are
+					// still checked.
+					continue;
 				}
 			}
 		}
@@ -75,13 +75,9 @@ public class SharkController : MonoBehaviour {
 		gameObject.transform.position = spawnPos;
 		
 		///set the turn angle
-		if(facingLeft){
-			// The sign of rotation is flipped on every left-facing spawn and is kept between
-			// respawns.
-			rotation *=-1f;
-		}
-		// Rotate adds to the current orientation rather than replacing it.
-		transform.Rotate(new Vector3 (0, 0, rotation));
+		// Each spawn starts upright and tilts by rotation, the other way when facing left.
+		transform.rotation = Quaternion.identity;
+		transform.Rotate(new Vector3 (0, 0, facingLeft ? -rotation : rotation));
 		
 		//calculate speed
 		//---Scale speed---
@@ -92,7 +88,7 @@ public class SharkController : MonoBehaviour {
 		speed *= facingLeft ? -1 : 1;
 
 		//set rise
-		rise = UnityEngine.Random.Range(-1,1);
+		rise = UnityEngine.Random.Range(-1,2);
 		if(!facingLeft){
 			transform.Rotate(new Vector3 (0, 0, rise/2000f));
 		}else{
@@ -128,8 +124,8 @@ public class SharkController : MonoBehaviour {
 		//Should it respawn?
 		if(respawn == true){
 			yield return new WaitForSeconds(UnityEngine.Random.Range(3,6));
-			// A respawn starts a new Spawn coroutine on the same object, reusing its current scale
-			// and rotation.
+			// A respawn starts a new Spawn coroutine on the same object, reusing its current scale;
+			// Spawn sets the rotation afresh.
 			StartCoroutine(Spawn());
 		}else{
 			Destroy(gameObject);

@@ -13,11 +13,7 @@ public class SpiderController : MonoBehaviour {
 	
 	//Position
 	public float leftSpawnPosX = -10f;
-	/// <summary>
-	/// This initialiser reads Screen.width, so this bound is in pixels while leftSpawnPosX is a
-	/// small world value.
-	/// </summary>
-	public float rightSpawnPosX = Screen.width +10;
+	public float rightSpawnPosX = 10f;
 	public float minSpawnPosY = -3f;
 	public float maxSpawnPosY = 3f;
 	
