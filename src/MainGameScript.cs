@@ -635,6 +635,11 @@ public class MainGameScript : MonoBehaviour
                 if (forward.ToString().Equals(wordList[i].word.ToUpper()) ||
                     backward.ToString().Equals(wordList[i].word.ToUpper()))
                 {
+                    // Both builders must be emptied before the next CheckForMatch, since
+                    // Append keeps adding to what is there.
+                    forward.Remove(0, forward.Length);
+                    backward.Remove(0, backward.Length);
+
                     // A word already solved still ends the drag below but draws nothing and plays
                     // no sound again.
                     if (wordList[i].solved == false)
@@ -658,11 +663,6 @@ public class MainGameScript : MonoBehaviour
                         lines[i] = VectorLine.SetLine(textColor, drawList);
                         lines[i].SetWidths(new float[] { 14 * ScaleUtils.getScale() });
                         lines[i].Draw3D();
-
-                        // Both builders must be emptied before the next CheckForMatch, since
-                        // Append keeps adding to what is there.
-                        forward.Remove(0, forward.Length);
-                        backward.Remove(0, backward.Length);
 
                         // Highlight from the first to the last cell of the drag, kept in front of
                         // the letters.
@@ -693,11 +693,8 @@ public class MainGameScript : MonoBehaviour
                             return true;
                         }
                     }
-                    // Clearing pointerId lets a new finger start a fresh drag after a match, and
-                    // the emptied builders let it read from scratch.
+                    // Clearing pointerId lets a new finger start a fresh drag after a match.
                     pointerId = -1;
-                    forward.Remove(0, forward.Length);
-                    backward.Remove(0, backward.Length);
                     ResetPoints();
                     selecting = false;
                     return true;

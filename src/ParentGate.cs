@@ -74,6 +74,9 @@ public class ParentGate : MonoBehaviour
 			isLandscape = false;
 		}
 		
+		// The cancel button sits bottom centre in either layout.
+		cancel = new Rect(Screen.width / 2 - Screen.width / 12, Screen.height * 0.025f, Screen.width / 6, Screen.height/ 12);
+		
 		if( isLandscape) {
 			SetupLandscape();
 		}
@@ -182,8 +185,6 @@ public class ParentGate : MonoBehaviour
 		
 		rect8 = new Rect(beginX, beginY, squareW, squareW);
 		
-		cancel = new Rect(Screen.width / 2 - Screen.width / 12, Screen.height * 0.025f, Screen.width / 6, Screen.height/ 12);
-		
 		AssignSpots();
 	}
 	
@@ -227,8 +228,6 @@ public class ParentGate : MonoBehaviour
 		beginX += offset + squareW;
 		
 		rect8 = new Rect(beginX, beginY, squareW, squareW);
-		
-		cancel = new Rect(Screen.width / 2 - Screen.width / 12, Screen.height * 0.025f, Screen.width / 6, Screen.height/ 12);
 		
 		AssignSpots();
 	}
