@@ -45,7 +45,7 @@ public class BubbleScript : MonoBehaviour
 			transform.localScale = new Vector3(scale,scale,1);
 			
 			// This is the integer overload, so x is a whole number from -10 to 9.
-			float posX = Random.Range((int)-10, (int)10);
+			float posX = Random.Range(-10, 10);
 			float posY = -5.1f;
 			
 			Vector3 spawnPos = new Vector3(posX, posY, transform.position.z);

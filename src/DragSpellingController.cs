@@ -197,10 +197,10 @@ public class DragSpellingController : MonoBehaviour
         float tileOffset = (Screen.width - (tileWidth * word.Length + tileWidth / 2f));
 
         float spaceSize = tileWidth / word.Length;
-        spaceSize = tileWidth / (float)(word.Length - 1) / 2f;
+        spaceSize = tileWidth / (word.Length - 1) / 2f;
         if (word.Length <= 3)
         {
-            spaceSize = tileWidth / (float)(word.Length + 1) / 2f;
+            spaceSize = tileWidth / (word.Length + 1) / 2f;
         }
 
         tileOffset = (Screen.width - (tileWidth * word.Length + tileWidth / 2f));
@@ -210,7 +210,7 @@ public class DragSpellingController : MonoBehaviour
         if (word.Length > 7)
         {
             tileWidth = Screen.width / (word.Length + 1);
-            spaceSize = tileWidth / (float)(word.Length - 1) / 2f;
+            spaceSize = tileWidth / (word.Length - 1) / 2f;
             tileOffset = (Screen.width - (tileWidth * word.Length + tileWidth / 2f));
             tileOffset = tileOffset / 2f;
         }

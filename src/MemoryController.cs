@@ -133,7 +133,7 @@ public class MemoryController : MonoBehaviour {
 			gameBoard[rIndex] = new FlipCard[numCols];
 			
 			for( int cIndex = 0; cIndex < numCols; cIndex++ ) {
-				Vector2 vect = (Vector2)(Camera.main.ScreenToWorldPoint( beginRect.center ));
+				Vector2 vect = Camera.main.ScreenToWorldPoint( beginRect.center );
 				
 				 gameBoard[rIndex][cIndex] = (FlipCard)Instantiate(cardTemplates[cardStyle % cardTemplates.Length], vect, Quaternion.identity);
 				 gameBoard[rIndex][cIndex].Word = (WordScript)Instantiate( template, Vector3.zero, Quaternion.identity );

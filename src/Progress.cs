@@ -23,7 +23,7 @@ public class Progress : MonoBehaviour {
 		for( int index = 0; index < positions.Length; index++ ) {
 			// Marker spacing is 0.038 of the viewport width, starting at 82%: 0.82, 0.858, and so
 			// on up to 0.972.
-			Vector3 pos = Camera.main.ViewportToWorldPoint( new Vector3( 0.82f + ( ((float) index) * 0.038f), 0.97f, 10 ) );
+			Vector3 pos = Camera.main.ViewportToWorldPoint( new Vector3( 0.82f + ( index * 0.038f), 0.97f, 10 ) );
 			pos.z = -3;
 			this.positions[index] = pos;
 		}

@@ -126,8 +126,8 @@ public class Title : MonoBehaviour {
 
 		Destroy(temp.gameObject);
 		
-		interstitialX = (float) leftover.x / 2 / 5;
-		interstitialY = (float) leftover.y / 4.5f;
+		interstitialX = leftover.x / 2 / 5;
+		interstitialY = leftover.y / 4.5f;
 		
 		// The horizontal gap is overwritten, so rows and columns use the same vertical spacing.
 		interstitialX = interstitialY;

@@ -60,7 +60,7 @@ public class WordList : MonoBehaviour {
 		Vector2 viewportSize = Camera.main.ViewportToWorldPoint(new Vector2(1, 1));
 		// Column width as a viewport fraction: with xMin 0.018 and 7 columns, each is about 0.140
 		// wide.
-		xInterval = (1f-xMin)/(float)numLists;
+		xInterval = (1f-xMin)/numLists;
 
 		// initial top and left side
 		topLeft = Camera.main.ViewportToWorldPoint(new Vector3(0.025f, 0.87f, 20f));
