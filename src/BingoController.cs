@@ -104,7 +104,6 @@ public class BingoController : MonoBehaviour
 			// Blocks taps, hints and replays for the rest of the level.
 			ready = false;
 			
-			int current = GameControl.control.CurrentSubActivity;			
 			// Complete takes 0.2 + 4 × 0.2 = 1.0 s on a 4-cell line, so this 2.5 s wait lets it
 			// finish before the next scene loads.
 			yield return new WaitForSeconds(2.5f);

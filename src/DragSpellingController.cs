@@ -196,14 +196,12 @@ public class DragSpellingController : MonoBehaviour
         float tileWidth = (Screen.width / (32 / 4));
         float tileOffset = (Screen.width - (tileWidth * word.Length + tileWidth / 2f));
 
-        float spaceSize = tileWidth / word.Length;
-        spaceSize = tileWidth / (word.Length - 1) / 2f;
+        float spaceSize = tileWidth / (word.Length - 1) / 2f;
         if (word.Length <= 3)
         {
             spaceSize = tileWidth / (word.Length + 1) / 2f;
         }
 
-        tileOffset = (Screen.width - (tileWidth * word.Length + tileWidth / 2f));
         tileOffset = tileOffset / 2f;
 
         // Words longer than 7 letters shrink the tiles to width/(length+1) so the row still fits.

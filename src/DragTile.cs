@@ -79,7 +79,6 @@ public class DragTile : MonoBehaviour {
 	/// </summary>
 	public IEnumerator FadeOut()
 	{
-	    float startTime = Time.time;
 	    float elapsed = 0;
 		
 	    Color startColor = guiTexture.color;
@@ -100,7 +99,6 @@ public class DragTile : MonoBehaviour {
 	
 	public IEnumerator FadeOut( float fadeDur )
 	{
-	    float startTime = Time.time;
 	    float elapsed = 0;
 		
 	    Color startColor = guiTexture.color;
@@ -123,11 +121,7 @@ public class DragTile : MonoBehaviour {
 
 	public IEnumerator FadeIn()
 	{
-	    float startTime = Time.time;
 	    float elapsed = 0;
-		
-	    Color startColor = guiTexture.color;
-	    Color startText = guiText.color;
 		
 	    while (elapsed < fadeDuration)
 	    {
@@ -141,11 +135,7 @@ public class DragTile : MonoBehaviour {
 	
 	public IEnumerator FadeIn( float fadeDur )
 	{
-	    float startTime = Time.time;
 	    float elapsed = 0;
-		
-	    Color startColor = guiTexture.color;
-	    Color startText = guiText.color;
 		
 	    while (elapsed < fadeDur)
 	    {

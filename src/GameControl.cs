@@ -101,14 +101,10 @@ public class GameControl : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Walks word lists 1..15 and counts words whose level (list number minus one) is solved;
-	/// numWords is counted but not returned.
+	/// Walks word lists 1..15 and counts words whose level (list number minus one) is solved.
 	/// </summary>
 	public int NumWordsCompleted(){
-		int numWords=0, numWordsCompleted = 0,start=0, stop=1+15;
-
-		start = 1;
-		stop = 16;
+		int numWordsCompleted = 0, start = 1, stop = 16;
 		for (int i=start; i<stop; i++) {
 
 			bool solved=IsLevelSolved(i-start);
@@ -120,7 +116,6 @@ public class GameControl : MonoBehaviour {
 				    	numWordsCompleted++;
 
 				    }
-				    numWords++;
 			}
 
 		}
@@ -134,10 +129,7 @@ public class GameControl : MonoBehaviour {
 	/// </summary>
 	public bool[] GetAllItemStatuses(){
 		bool[] allItemStatus = new bool [SightWords.GetAllWords ().Length];
-		int total = 0, start = 0, stop = 1 + 15;
-
-		start = 1;
-		stop = 16;
+		int total = 0, start = 1, stop = 16;
 
 		for (int i=start; i<stop; i++) {
 

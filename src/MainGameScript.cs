@@ -318,8 +318,6 @@ public class MainGameScript : MonoBehaviour
     {
         WordGrid.SearchWord[] wordList = wordGrid.getWords();
 
-        float charSize = 0.8f;
-
 
         wordAudio = new AudioClip[wordList.Length];
 

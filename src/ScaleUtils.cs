@@ -6,8 +6,7 @@ public class ScaleUtils : MonoBehaviour {
 
     public static float getScale() {
         // Half the camera's world height divided by 10, e.g. orthographic size 5 gives 0.5.
-        float scale = Camera.main.ViewportToWorldPoint(new Vector3(1F, 1F, 0F)).y / 10F;
-        return scale;
+        return Camera.main.ViewportToWorldPoint(new Vector3(1F, 1F, 0F)).y / 10F;
     }
 
     public static float GetVerticalSpeedScale() {
@@ -24,8 +23,7 @@ public class ScaleUtils : MonoBehaviour {
     }
 
     public static float GetSpeedScale() {
-        float scale = Camera.main.ViewportToWorldPoint(new Vector3(1F, 1F, 0F)).y / 10F;
-        return scale;
+        return Camera.main.ViewportToWorldPoint(new Vector3(1F, 1F, 0F)).y / 10F;
     }
 
     #endregion

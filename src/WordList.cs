@@ -57,7 +57,6 @@ public class WordList : MonoBehaviour {
 
 
 		// set up width and left right side bounds
-		Vector2 viewportSize = Camera.main.ViewportToWorldPoint(new Vector2(1, 1));
 		// Column width as a viewport fraction: with xMin 0.018 and 7 columns, each is about 0.140
 		// wide.
 		xInterval = (1f-xMin)/numLists;
@@ -70,14 +69,10 @@ public class WordList : MonoBehaviour {
 	// initializes the lists
 	private void InitLists(){
 
-		float spacingY = 0.07f;
-		spacingY = 0.01f;
+		float spacingY = 0.01f;
 
 		int counter = 0;
 		SightWords.Words[] allWords = SightWords.GetAllWords();
-
-		// Only used as a default; each word's colour comes from its own status below.
-		Color listColor = numComplete > 0 ? completeColor : remainingColor;
 
 
 		// Rounds up so every word fits: 100 words over 7 columns gives 15 per column, the last

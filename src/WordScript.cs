@@ -136,8 +136,6 @@ public class WordScript : MonoBehaviour {
 		
 		Debug.Log("playing:  " + SightWords.GetSound(GetComponent<DynamicText>().GetText()));
 
-		DynamicText thisWord = GetComponent<DynamicText>();
-
 		// we take the resource from the sight words
 		if(sound == null){
 			Camera.main.GetComponent<AudioSource>().PlayOneShot(SightWords.GetSound(GetComponent<DynamicText>().GetText()));
@@ -154,7 +152,6 @@ public class WordScript : MonoBehaviour {
 	// used to move to middle
 	public IEnumerator Center(float duration){
 
-		float startTime = Time.time;
 		float elapsed = 0f;
 		// origPos is saved here so Uncenter can return; calling Uncenter without a prior Center
 		// moves toward whatever origPos holds.

@@ -324,14 +324,12 @@ public class WordWheel : MonoBehaviour
 	/// </summary>
 	private float CalcTextSize()
 	{
-		int longestWordSize = 0;
 		int longest = 0;
 		float decFactor = 0.1f;
 		for (int i = 0; i < 5; i++)
 		{
 			if (SightWords.GetValue(wordList[i]).Length > longest)
 			{
-				longestWordSize = i;
 				longest = SightWords.GetValue(wordList[i]).Length;
 			}
 		}
