@@ -94,7 +94,7 @@ public class GameControl : MonoBehaviour {
 		}
 		set{
 			// Wraps the value into 0..14, so 15 selects level 0 again.
-			currentLevel = value%15;
+			currentLevel = value%levels.GetNumLevels();
 			level = levels.GetLevel (currentLevel);
 			SetSubActivity ();
 		}
@@ -110,8 +110,8 @@ public class GameControl : MonoBehaviour {
 			bool solved=IsLevelSolved(i-start);
 
 
-			int num = SightWords.GetListForLevel (i).Length;
-			for (int j=0; j<num; j++) {
+			int listLength = SightWords.GetListForLevel (i).Length;
+			for (int j=0; j<listLength; j++) {
 				    if (solved) {
 				    	numWordsCompleted++;
 
@@ -135,10 +135,10 @@ public class GameControl : MonoBehaviour {
 
 			bool solved = IsLevelSolved (i - start);
 
-			int num = SightWords.GetListForLevel (i).Length;
+			int listLength = SightWords.GetListForLevel (i).Length;
 
 
-			for (int j=0; j<num; j++) {
+			for (int j=0; j<listLength; j++) {
 
 				allItemStatus[total]=  solved;
 				total++;

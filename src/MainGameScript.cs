@@ -336,12 +336,12 @@ public class MainGameScript : MonoBehaviour
 
         //instantiate the word letter tiles like in AllocateLetters()
         Vector3 topWorldPos = Camera.main.ScreenToWorldPoint(new Vector3(listLeft, listTop, 0.0f));
-        float startY = topWorldPos.x;
-        float startZ = topWorldPos.y;
+        float startX = topWorldPos.x;
+        float startY = topWorldPos.y;
 
         for (int i = 0; i < wordList.Length; i++)
         {
-            Vector3 position = new Vector3(startY, startZ, 0.5f);
+            Vector3 position = new Vector3(startX, startY, 0.5f);
             wordDisplayList[i] =  (LetterToggleScript) Instantiate(letterTile, position, Quaternion.identity);
             wordDisplayList[i].SetCharSize(0.7f);
             wordDisplayList[i].SetText(wordList[i].word);
@@ -358,7 +358,7 @@ public class MainGameScript : MonoBehaviour
 
             wordDisplayList[i].gameObject.SetActive(true);
 
-            startZ -= space;
+            startY -= space;
         }
 
     }

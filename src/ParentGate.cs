@@ -312,18 +312,18 @@ public class ParentGate : MonoBehaviour
 		yield return null;
 	}
 	
-	private void SetSelection(int num) {
+	private void SetSelection(int shape) {
 		// Any tap on a shape of the wrong kind fails at once.
-		if(num != answer1 && num != answer2) {
+		if(shape != answer1 && shape != answer2) {
 			StartCoroutine(WrongAnswer());
 			return;
 		}
 		
 		if( selection1 == -1 ) {
-			selection1 = num;
+			selection1 = shape;
 		}
 		else if( selection2 == -1 ) {
-			selection2 = num;
+			selection2 = shape;
 		}
 			
 		if( selection1 != -1 && selection2 != -1 ) {
