@@ -164,6 +164,12 @@ namespace UnityEngine
             SendToAll("OnGUI", true);
 
             busy--;
+            Settle();
+        }
+
+        /// <summary>Once no script is running: the destroys of the frame, then a scene load asked for meanwhile.</summary>
+        static void Settle()
+        {
             FlushDestroys();
             if (pendingLoad != null)
             {
@@ -564,16 +570,7 @@ namespace UnityEngine
                 foreach (MonoBehaviour mb in Live<MonoBehaviour>()) if (!mb.destroyed) Send(mb, "OnLevelWasLoaded");
             }
             busy--;
-            if (busy == 0)
-            {
-                FlushDestroys();
-                if (pendingLoad != null)
-                {
-                    string next = pendingLoad;
-                    pendingLoad = null;
-                    LoadNow(next);
-                }
-            }
+            if (busy == 0) Settle();
         }
     }
 }
