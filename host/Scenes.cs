@@ -355,12 +355,13 @@ namespace Host
             game.hintButton = Obj("hint", -8.2f, -4.4f, 0);
             Sprite(game.hintButton, 1, 1);
             game.hintButton.AddComponent<BoxCollider>();
+            LaternFishController lanternFish = Creature<LaternFishController>(Prefab("lantern fish"), 1.2f, 0.8f);
             game.characters = new MonoBehaviour[]
             {
                 Creature<SharkController>(Prefab("shark"), 3, 1.2f),
                 Creature<JellyFishController>(Prefab("jellyfish"), 1, 1.5f),
                 Creature<DolphinController>(Prefab("dolphin"), 2.5f, 1.2f),
-                Creature<LaternFishController>(Prefab("lantern fish"), 1.2f, 0.8f),
+                lanternFish,
             };
             game.capTex = Texture("capTex");
             game.redCap = Texture("redCap");
@@ -370,7 +371,7 @@ namespace Host
             Button<HomeButtonScript>("home");
 
             FishSpawner fish = Obj("fish spawner", 0, 0, 2).AddComponent<FishSpawner>();
-            fish.backgroundProp = new MonoBehaviour[] { Creature<LaternFishController>(Prefab("lantern fish"), 1.2f, 0.8f) };
+            fish.backgroundProp = new MonoBehaviour[] { lanternFish };
             fish.minSpawnPosY = -3;
             fish.maxSpawnPosY = 3;
             BubbleSpawner bubbles = Obj("bubble spawner", 0, 0, 2).AddComponent<BubbleSpawner>();
