@@ -7,11 +7,6 @@ public class WordWheelTests
 {
     static readonly string[] NotWords = { "instructions", "successClip", "applause", "music" };
 
-    static string LastWordSpoken(Play play)
-    {
-        return play.Log.Last(l => l.StartsWith("[sound] ") && !NotWords.Contains(l.Substring(8))).Substring(8);
-    }
-
     static Play StartLevelOne(string data = null)
     {
         Play play = new Play("MainMenu", data);
@@ -40,16 +35,16 @@ public class WordWheelTests
         Assert.True(play.WaitFor("[sound] instructions"));
         play.Wait(1.5f);
 
-        string asked = LastWordSpoken(play);
+        string asked = play.LastSpoken(NotWords);
         GameObject wrong = Play.Named("word").First(w => w.GetComponent<DynamicText>().GetText() != asked);
         play.Tap(wrong);
         play.Wait(2);
         Assert.False(wrong.GetComponent<WordScript>().IsSolved());
-        Assert.Equal(asked, LastWordSpoken(play));
+        Assert.Equal(asked, play.LastSpoken(NotWords));
 
         for (int i = 0; i < 5; i++)
         {
-            GameObject word = Play.Showing(LastWordSpoken(play));
+            GameObject word = Play.Showing(play.LastSpoken(NotWords));
             play.Tap(word);
             play.Wait(1.5f);
             Assert.True(word.GetComponent<WordScript>().IsSolved());
